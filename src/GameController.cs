@@ -599,12 +599,13 @@ public class GameController : MonoBehaviour
                     {
 						GameState.currentNotification = string.Empty;
 
-						// While a turn is being missed the move passes to the computer. The dice
-						// is still thrown below.
-						if(GameState.missATurn)
+						// While turns remain to be missed the move passes to the computer without a
+						// throw, as on the keyboard path.
+						if(GameState.missATurn && GameState.turnsToMiss > 0)
 						{
 							GameState.isMyMove = false;
 							GameState.turnsToMiss--;
+							return;
 						}
 
 						GameState.throwDice();
@@ -645,6 +646,9 @@ public class GameController : MonoBehaviour
 
 						}
 						GameState.isMyMove = false;
+
+						if(GameState.missATurn && GameState.turnsToMiss == 0)
+							GameState.missATurn = false;
 					}
                     else if (Input.GetButtonDown("T") && !GameState.isQuestionMode)
                     {
@@ -922,7 +926,7 @@ public class GameController : MonoBehaviour
             if (option == 0)
             {
 
-                if ((GameState.pieceProgress - 1) > -1)
+                if ((GameState.computerPieceProgress - 1) > -1)
                 {
                     // Computer moves back
                     MoveComputerBack(1);
@@ -1046,8 +1050,7 @@ public class GameController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The displayed computer text depends on how far back the piece went; a piece at or below 0 is
-	/// left unchanged here.
+	/// Progress is clamped at 0, which is Start and has no block text.
 	/// </summary>
 	private void MoveComputerBack(int n)
 	{
@@ -1055,27 +1058,17 @@ public class GameController : MonoBehaviour
 
 		if(GameState.computerPieceProgress > 0)
 		{
-            if(GameState.computerPieceProgress - n > 0)
-            {
 			GameState.currentComputerBlockText = "Color : " + GameState.computerPieceColor + "\n";
 			GameState.currentComputerBlockText += blockTexts[GameState.computerPieceProgress - 1];
 			Debug.Log("Computer moved back " + n + " spaces");
 			GameState.currentNotification += "Computer moved back " + n + " space(s).\n";
-            }
-            else if (GameState.computerPieceProgress - n == 1)
-            {
-                GameState.currentComputerBlockText = "Color : " + GameState.computerPieceColor + "\n";
-                GameState.currentComputerBlockText += blockTexts[0];
-                Debug.Log("Computer moved back " + n + " spaces");
-                GameState.currentNotification += "Computer moved back " + n + " space(s).\n";
-            }
-            else
-            {
-                GameState.computerPieceProgress = 0;
-                GameState.currentComputerBlockText = "Color : " + GameState.computerPieceColor + "\n";
-                GameState.currentComputerBlockText += "Start";
-                GameState.currentNotification += "Computer moved back to Start.\n";
-            }
+		}
+		else
+		{
+			GameState.computerPieceProgress = 0;
+			GameState.currentComputerBlockText = "Color : " + GameState.computerPieceColor + "\n";
+			GameState.currentComputerBlockText += "Start";
+			GameState.currentNotification += "Computer moved back to Start.\n";
 		}
 	}
 	
@@ -1289,7 +1282,7 @@ public class GameController : MonoBehaviour
 			MoveComputerBack(1);
 		}
 		
-		GameState.computerCorrectIndex = -1;
+		GameState.correctComputerIndex = -1;
 		if(GameState.winner == string.Empty)
 			GameState.gameState = 1;
 		GameState.isComputerQuestionMode = false;
@@ -1459,10 +1452,14 @@ public class GameController : MonoBehaviour
 				break;
 			}
 
-			if(i == 0)
+			if(i == 0 && n > 0)
 			{
 				GoLastWhiteSpace(n);
             }
+			else if(i == 0)
+			{
+				GameState.pieceProgress = 0;
+			}
 		}
 
 		if(GameState.pieceProgress > 0)
@@ -1495,7 +1492,7 @@ public class GameController : MonoBehaviour
 		n--;
 		for(int i = GameState.whiteSpacesNumbers.Count - 1; i>-1; i--)
 		{
-			if(n == i)
+			if(n == GameState.whiteSpacesNumbers[i])
 			{
 				Debug.Log("Last white space found.");
 				GameState.computerPieceProgress = n;
@@ -1504,9 +1501,13 @@ public class GameController : MonoBehaviour
 				break;
 			}
 
-			if(i == -1)
+			if(i == 0 && n > 0)
 			{
-                GoLastComputerWhiteSpace(n = n - 1);
+                GoLastComputerWhiteSpace(n);
+			}
+			else if(i == 0)
+			{
+				GameState.computerPieceProgress = 0;
 			}
 		}
 
@@ -1522,6 +1523,13 @@ public class GameController : MonoBehaviour
                 GameState.currentComputerBlockText = "Color : " + GameState.computerPieceColor + "\n";
                 GameState.currentComputerBlockText += blockTexts[0];
 			}
+
+			Debug.Log("Computer piece moved to last white space");
+		}
+		else
+		{
+			GameState.currentComputerBlockText = "Color : " + GameState.computerPieceColor + "\n";
+			GameState.currentComputerBlockText += "Start";
 
 			Debug.Log("Computer piece moved to last white space");
 		}
@@ -1545,10 +1553,14 @@ public class GameController : MonoBehaviour
 				break;
 			}
 			
-			if(i == 0)
+			if(i == 0 && n > 0)
 			{
 				Debug.Log("Re-search last safe place");
 				GoLastSafePlace(n);
+			}
+			else if(i == 0)
+			{
+				GameState.pieceProgress = 0;
 			}
 		}
 
@@ -1589,9 +1601,13 @@ public class GameController : MonoBehaviour
 				break;
 			}
 			
-			if(i == 0)
+			if(i == 0 && n > 0)
 			{
 				GoLastComputerSafePlace(n);
+			}
+			else if(i == 0)
+			{
+				GameState.computerPieceProgress = 0;
 			}
 		}
 
@@ -1627,62 +1643,51 @@ public class GameController : MonoBehaviour
 	/// </summary>
 	private void AllNextSafePlace()
 	{
-		bool me = false;
-		bool computer = false;
-		GameState.pieceProgress++;
-		GameState.computerPieceProgress++;
-		if (GameState.pieceProgress < GameState.totalBlocks && GameState.computerPieceProgress < GameState.totalBlocks)
+		bool me = GameState.isDetour;
+		bool computer = GameState.isComputerDetour;
+		int pieceStart = GameState.pieceProgress;
+		int computerPieceStart = GameState.computerPieceProgress;
+		if(!me)
+			GameState.pieceProgress++;
+		if(!computer)
+			GameState.computerPieceProgress++;
+		for(int i =0; i < GameState.safePlacesNumbers.Count && GameState.pieceProgress < GameState.totalBlocks && GameState.computerPieceProgress < GameState.totalBlocks; i++)
 		{
-			for(int i =0; i < GameState.safePlacesNumbers.Count; i++)
+			if(GameState.pieceProgress == GameState.safePlacesNumbers[i] && !me)
 			{
-				if(GameState.isDetour)
-				{
-					me = true;
-				}
-				else if(GameState.isComputerDetour)
-				{
-					computer = true;
-				}
-
-				else if(GameState.pieceProgress == GameState.safePlacesNumbers[i] && !me)
-				{
-					GameState.currentNotification += "Player moved to next safe place.\n";
-					me = true;
-				}
-				else if(GameState.computerPieceProgress == GameState.safePlacesNumbers[i] && !computer)
-				{
-					GameState.currentNotification += "Computer moved to next safe place.\n";
-					computer = true;
-				}
-				else if(i == GameState.safePlacesNumbers.Count - 1)
-				{
-					// At the end of the list, the scan restarts and each piece not yet placed
-					// moves one more square.
-					i = 0;
-
-					if(!me)
-						GameState.pieceProgress++;
-
-					if(!computer)
-						GameState.computerPieceProgress++;
-				}
-				else if(me && !GameState.isDetour && computer && !GameState.isComputerDetour )
-				{
-					i = GameState.safePlacesNumbers.Count;
-					GameState.currentNotification += "Computer and Player moved to next safe place.\n";
-				}
-				else if(me && !GameState.isDetour)
-				{
-					i = GameState.safePlacesNumbers.Count;
-					GameState.currentNotification += "Player moved to next safe place.\n";
-				}
-				else if(computer && !GameState.isComputerDetour)
-				{
-					i = GameState.safePlacesNumbers.Count;
-					GameState.currentNotification += "Computer moved to next safe place.\n";
-				}
-
+				GameState.currentNotification += "Player moved to next safe place.\n";
+				me = true;
 			}
+			if(GameState.computerPieceProgress == GameState.safePlacesNumbers[i] && !computer)
+			{
+				GameState.currentNotification += "Computer moved to next safe place.\n";
+				computer = true;
+			}
+
+			if(me && computer)
+			{
+				i = GameState.safePlacesNumbers.Count;
+			}
+			else if(i == GameState.safePlacesNumbers.Count - 1)
+			{
+				// At the end of the list, the scan restarts at the first safe place and each piece
+				// not yet placed moves one more square.
+				i = -1;
+
+				if(!me)
+					GameState.pieceProgress++;
+
+				if(!computer)
+					GameState.computerPieceProgress++;
+			}
+		}
+		if (!me || !computer)
+		{
+			GameState.pieceProgress = pieceStart;
+			GameState.computerPieceProgress = computerPieceStart;
+		}
+		else
+		{
 			if(GameState.pieceProgress > 0)
 			{
 				if(GameState.pieceProgress - 1 > 0)

@@ -245,4 +245,87 @@ public class GameTests
 		Click("2014 - Pelnovio Systems");
 		Assert.Contains("Open URL: http://www.pelnovio.example", screen);
 	}
+
+	[Fact]
+	public void MissingATurnWithTheThrowButtonPassesTheTurnWithoutMoving()
+	{
+		NewGame();
+		GameState.missATurn = true;
+		GameState.turnsToMiss = 1;
+		Dice(3);
+		Click("Throw a dice");
+		Assert.Equal(0, GameState.pieceProgress);
+		Assert.Equal(0, GameState.turnsToMiss);
+		Assert.Equal(3, GameState.computerPieceProgress);
+
+		Click("Throw a dice");
+		Assert.Equal(3, GameState.pieceProgress);
+		Assert.False(GameState.missATurn);
+	}
+
+	[Fact]
+	public void TheComputerFailingItsChanceGoesBack4()
+	{
+		NewGame();
+		Throw(0, 5, 3, true);
+
+		Assert.Equal(4, GameState.computerPieceProgress);
+		Assert.Contains("Computer moved back 4 space(s).", screen);
+	}
+
+	[Fact]
+	public void PenaltiesSendBothPiecesToTheirLastWhiteSpaceOrSafePlaceOrToStart()
+	{
+		NewGame();
+		Throw(59, 40, 3);
+		Assert.Equal(60, GameState.pieceProgress);
+		Assert.Equal(38, GameState.computerPieceProgress);
+
+		Throw(59, 3, 3);
+		Assert.Equal(0, GameState.computerPieceProgress);
+
+		Throw(15, 2, 3);
+		Assert.Equal(17, GameState.pieceProgress);
+		Assert.Equal(0, GameState.computerPieceProgress);
+
+		Throw(2, 59, 3, true);
+		Assert.Equal(60, GameState.computerPieceProgress);
+		Assert.Equal(0, GameState.pieceProgress);
+
+		Throw(1, 15, 3, true);
+		Assert.Equal(17, GameState.computerPieceProgress);
+		Assert.Equal(0, GameState.pieceProgress);
+	}
+
+	[Fact]
+	public void TheComputerCanGoBackOnBackOrChanceWhileThePlayerIsAtStart()
+	{
+		NewGame();
+		// Back or chance is the computer's random pick: going back leaves it on 3, a failed chance on 0.
+		for (int tries = 0; tries < 20 && GameState.computerPieceProgress != 3; tries++)
+			Throw(0, 1, 3, true);
+
+		Assert.Equal(3, GameState.computerPieceProgress);
+	}
+
+	[Fact]
+	public void PromotionToTheNextSafePlaceStepsEachPieceOntoOne()
+	{
+		NewGame();
+		Throw(37, 20, 3);
+		Assert.Equal(47, GameState.pieceProgress);
+		Assert.Equal(25, GameState.computerPieceProgress);
+
+		Throw(37, 1, 3);
+		Assert.Equal(3, GameState.computerPieceProgress);
+
+		Throw(37, 65, 3);
+		Assert.Equal(40, GameState.pieceProgress);
+		Assert.Equal(65, GameState.computerPieceProgress);
+
+		GameState.isDetour = true;
+		Throw(10, 37, 3, true);
+		Assert.Equal(10, GameState.pieceProgress);
+		Assert.Equal(47, GameState.computerPieceProgress);
+	}
 }
