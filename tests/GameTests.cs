@@ -14,29 +14,29 @@ using Xunit;
 public class GameTests
 {
 	private static readonly Dictionary<FieldInfo, object> firstState = typeof(GameState).GetFields().ToDictionary(f => f, f => f.GetValue(null));
-	protected string screen;
+	private string screen;
 
-	protected void Load(string scene)
+	private void Load(string scene)
 	{
 		foreach (KeyValuePair<FieldInfo, object> field in firstState)
 			field.Key.SetValue(null, field.Value);
 		screen = Program.LoadScene(scene);
 	}
 
-	protected void NewGame()
+	private void NewGame()
 	{
 		File.Delete(PlayerPrefs.path);
 		Load("Game");
 		Click(" Blue");
 	}
 
-	protected void Click(string text)
+	private void Click(string text)
 	{
 		string line = screen.Split('\n').First(l => l.StartsWith("[") && l.EndsWith("] " + text));
 		screen = Program.Step(line.Substring(1, line.IndexOf(']') - 1));
 	}
 
-	protected static void Dice(int n)
+	private static void Dice(int n)
 	{
 		GameState.diceMin = n;
 		GameState.diceMax = n;
@@ -46,7 +46,7 @@ public class GameTests
 	/// Puts the pieces on their squares and throws n: the player clicks, and the computer then misses
 	/// its turn; or, with computerTurn, the computer plays its turn in the next frames.
 	/// </summary>
-	protected void Throw(int player, int computer, int n, bool computerTurn = false)
+	private void Throw(int player, int computer, int n, bool computerTurn = false)
 	{
 		GameState.pieceProgress = player;
 		GameState.computerPieceProgress = computer;
