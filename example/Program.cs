@@ -113,7 +113,7 @@ public static class Program
 	private static string Shown()
 	{
 		List<string> lines = GUI.drawn.Where(text => text != string.Empty).ToList();
-		lines.Add("Lit: " + string.Join(" ", GameObject.scene.Where(go => go.activeSelf && go.GetComponent<MeshRenderer>() != null && go.GetComponent<MeshRenderer>().enabled).Select(go => go.name)));
+		lines.Add("Lit: " + string.Join(" ", GameObject.scene.Where(go => go.activeSelf && go.GetComponent<MeshRenderer>()?.enabled == true).Select(go => go.name)));
 		if (Application.openedURL != null)
 			lines.Add("Open URL: " + Application.openedURL);
 		if (Application.requestedLevel != null)
