@@ -1375,8 +1375,7 @@ public class GameController : MonoBehaviour
     }
 
 	/// <summary>
-	/// Progress at or past totalBlocks gets no text update here; the caller's bounds check handles
-	/// the win.
+	/// Progress at or past totalBlocks gets no text update here; it wins the game for the player.
 	/// </summary>
 	private void MoveForward(int n)
 	{
@@ -1403,6 +1402,11 @@ public class GameController : MonoBehaviour
 
             Debug.Log("Moved forward " + n + " spaces");
             GameState.currentNotification += "Player moved forward " + n + " space(s).\n";
+		}
+		else
+		{
+			GameState.winner = "Player";
+			GameState.gameState = 0;
 		}
 	}
 
@@ -1431,6 +1435,12 @@ public class GameController : MonoBehaviour
 			
 			Debug.Log("Computer moved forward " + n + " spaces");
 			GameState.currentNotification += "Computer moved forward " + n + " space(s).\n";
+		}
+
+		if(GameState.computerPieceProgress >= GameState.totalBlocks)
+		{
+			GameState.winner = "Computer";
+			GameState.gameState = 0;
 		}
 	}
 

@@ -210,6 +210,25 @@ public class GameTests
 	}
 
 	[Fact]
+	public void AChanceReachingSquare67WinsAtOnceAndStopsThePlay()
+	{
+		NewGame();
+		Throw(60, 0, 3);
+		Dice(4);
+		Click("Continue");
+		Assert.Contains("Player Wins", screen);
+		Assert.DoesNotContain("Throw a dice", screen);
+
+		NewGame();
+		Throw(10, 57, 6, true);
+		Assert.Contains("Computer Wins", screen);
+		screen = Program.Step(string.Empty);
+		Assert.Equal(10, GameState.pieceProgress);
+		Assert.Equal(67, GameState.computerPieceProgress);
+		Assert.DoesNotContain("Throw a dice", screen);
+	}
+
+	[Fact]
 	public void TheMenuAndLinkButtonsAskTheHost()
 	{
 		NewGame();
