@@ -1922,6 +1922,7 @@ public class GameController : MonoBehaviour
                 }
                 // Returning here only ends this delegate call; ForEach still visits the rest of
                 // the list.
+                j++;
                 return;
             }
             else

@@ -155,6 +155,11 @@ public class GameTests
 		Throw(11, 0, 2);
 
 		Assert.Equal(17, GameState.pieceProgress);
+
+		// A promotion onto a later promotion square takes that square's own value.
+		GameState.promotions = new List<int> { 11, 4, 1, 3, -1, 1, -2 };
+		Throw(0, 0, 2);
+		Assert.Equal(17, GameState.pieceProgress);
 	}
 
 	[Fact]
